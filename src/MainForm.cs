@@ -638,7 +638,9 @@ namespace 飞行器上位机
 
         private void splitContainer2_Panel1_SizeChanged(object sender, EventArgs e)
         {
-            tabControl5.ItemSize = new Size((splitContainer2.Panel1.Width - 5) / 2, tabControl5.ItemSize.Height);
+            // A panel narrower than the borders, as during the first layout under Mono, would
+            // give a negative width, which ItemSize refuses.
+            if (splitContainer2.Panel1.Width > 5) tabControl5.ItemSize = new Size((splitContainer2.Panel1.Width - 5) / 2, tabControl5.ItemSize.Height);
         }
 
         /// <summary>
@@ -676,7 +678,7 @@ namespace 飞行器上位机
                 if (tp.Controls.Count > 0)
                 {
                     TabControl tc = tp.Controls[0] as TabControl;
-                    if (tc != null)
+                    if (tc != null && tp.Width > 12)
                     {
                         // Splits the strip width evenly among the tabs. The 12 pixels allow for
                         // borders. This needs a tab control that is the first child and has at

@@ -433,10 +433,14 @@ namespace 飞行器上位机
             }
         }
 
+        public void SendFloat(byte byte1, byte byte2, float f)
+        {
+            Write(FloatFrame(byte1, byte2, f), 0, 7);
+        }
         /// <summary>
         /// Frame: 0xF0, two header bytes, then the float in 4 bytes.
         /// </summary>
-        public void SendFloat(byte byte1, byte byte2, float f)
+        public static byte[] FloatFrame(byte byte1, byte byte2, float f)
         {
             byte[] sd = new byte[7];
 
@@ -448,7 +452,7 @@ namespace 飞行器上位机
             // 00 00.
             Array.Reverse(sd, 3, 4);
 
-            Write(sd, 0, 7);
+            return sd;
 
         }
         public void Send7(byte byte1, byte byte2, byte byte3, byte byte4, byte byte5, byte byte6)
