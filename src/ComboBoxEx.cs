@@ -19,12 +19,12 @@ namespace 飞行器上位机
         private EnumLayout contentLayout = EnumLayout.Horizontal;
         private int gapWidth = 5;
         private bool showLabel = true;
-        /// <summary>
-        /// 替换列表项时为真，此时不转发选择改变事件（索引暂为-1）
-        /// </summary>
-        private bool replacing = false;
 
-        public event EventHandler SelectedIndexChanged;
+        public event EventHandler SelectedIndexChanged
+        {
+            add { comboBox.SelectedIndexChanged += value; }
+            remove { comboBox.SelectedIndexChanged -= value; }
+        }
         public event EventHandler DropDown
         {
             add { comboBox.DropDown += value; }
@@ -35,10 +35,6 @@ namespace 飞行器上位机
         {
             label.AutoSize = true;
             comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-            comboBox.SelectedIndexChanged += (sender, e) =>
-            {
-                if (!replacing && SelectedIndexChanged != null) SelectedIndexChanged(this, e);
-            };
             this.Controls.Add(label);
             this.Controls.Add(comboBox);
             this.SizeChanged += (sender, e) => RefreshLayout();
@@ -97,10 +93,8 @@ namespace 飞行器上位机
             }
             set
             {
-                replacing = true;
                 comboBox.Items.Clear();
                 if (value != null) comboBox.Items.AddRange(value);
-                replacing = false;
             }
         }
         public ComboBox.ObjectCollection Items

@@ -579,6 +579,39 @@ namespace 飞行器上位机
               };
             this.ContextMenu = cm;
 
+            // 标题栏菜单键：在键下方弹出右键菜单的各项，再按一次收起
+            MoreMouseDown += (sender, e) =>
+            {
+                if (mf == null)
+                {
+                    mf = new MenuForm();
+                    mf.StartPosition = FormStartPosition.Manual;
+                    mf.Width = 360;
+                    // 菜单项停靠在顶部，后加的在上，所以倒序加入使显示顺序与右键菜单相同
+                    for (int g = cm.MenuItems.Count - 1; g >= 0; g--)
+                        for (int i = cm.MenuItems[g].MenuItems.Count - 1; i >= 0; i--)
+                        {
+                            MenuItem action = cm.MenuItems[g].MenuItems[i];
+                            mf.Add(cm.MenuItems[g].Text.TrimEnd('.') + " " + action.Text);
+                            mf.MenuItems[mf.MenuItems.Count - 1].Click += (d, a) =>
+                            {
+                                mf.Hide();
+                                action.PerformClick();
+                            };
+                        }
+                    mf.Height = mf.MenuItems.Count * 50;
+                }
+                if (mf.Visible)
+                    mf.Hide();
+                else
+                {
+                    // 菜单键靠近右边缘，菜单超出屏幕时左移
+                    Point pos = PointToScreen(MorePos);
+                    mf.Location = new Point(Math.Min(pos.X, Screen.FromControl(this).WorkingArea.Right - mf.Width), pos.Y);
+                    mf.Show(this);
+                }
+            };
+
 
 
 
@@ -968,15 +1001,14 @@ namespace 飞行器上位机
 
                     dsef.Value = (double)matlab.GetVariable("endeffector", "base");
 
-                    // GetVariable returns a boxed double, which must be unboxed to double before
-                    // converting to float. A direct (float) unbox throws InvalidCastException,
-                    // which lands in the catch.
-                    serialPanel2.SendFloat(0, 0, (float)matlab.GetVariable("outputqq1", "base"));
-                    serialPanel2.SendFloat(0, 1, (float)matlab.GetVariable("outputqq2", "base"));
-                    serialPanel2.SendFloat(0, 2, (float)matlab.GetVariable("outputqq3", "base"));
-                    serialPanel2.SendFloat(0, 3, (float)matlab.GetVariable("outputqq4", "base"));
-                    serialPanel2.SendFloat(0, 4, (float)matlab.GetVariable("outputqq5", "base"));
-                    serialPanel2.SendFloat(0, 5, (float)matlab.GetVariable("outputqq6", "base"));
+                    // GetVariable returns a boxed double, so it is unboxed to double before
+                    // converting to float.
+                    serialPanel2.SendFloat(0, 0, (float)(double)matlab.GetVariable("outputqq1", "base"));
+                    serialPanel2.SendFloat(0, 1, (float)(double)matlab.GetVariable("outputqq2", "base"));
+                    serialPanel2.SendFloat(0, 2, (float)(double)matlab.GetVariable("outputqq3", "base"));
+                    serialPanel2.SendFloat(0, 3, (float)(double)matlab.GetVariable("outputqq4", "base"));
+                    serialPanel2.SendFloat(0, 4, (float)(double)matlab.GetVariable("outputqq5", "base"));
+                    serialPanel2.SendFloat(0, 5, (float)(double)matlab.GetVariable("outputqq6", "base"));
 
                 }
                 catch (Exception es)
@@ -1025,9 +1057,8 @@ namespace 飞行器上位机
         private void Bk_DoWork2(object sender, DoWorkEventArgs e)
         {
             this.stop = false;
-            // times comes back as a boxed double, so the direct unbox to int throws
-            // InvalidCastException.
-            int times = (int)matlab.GetVariable("times", "base");
+            // times comes back as a boxed double, so it is unboxed to double first.
+            int times = (int)(double)matlab.GetVariable("times", "base");
             for (int i = 0; i < times; i++)
             {
                 matlab.Execute("p=" + (i + 1).ToString() + ";");

@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace 飞行器上位机.Tests
+{
+    /// <summary>
+    /// 测试辅助：处理窗口消息等待、读写私有成员、点击、关闭弹出的消息框
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        public static bool WaitFor(Func<bool> done, int ms = 3000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!done())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            return true;
+        }
+
+        public static void Pump(int ms)
+        {
+            WaitFor(() => false, ms);
+        }
+
+        public static T Get<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, All);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        public static void Set(object o, string name, object value)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, All);
+                if (f != null) { f.SetValue(o, value); return; }
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                MethodInfo m = t.GetMethods(All).FirstOrDefault(x => x.Name == name && x.GetParameters().Length == args.Length);
+                if (m != null) return m.Invoke(o, args);
+            }
+            throw new MissingMethodException(o.GetType().Name, name);
+        }
+
+        public static void Click(Control c)
+        {
+            Call(c, "OnClick", EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// 运行 action 并等待一个消息框出现（可在任一线程上），关闭它并返回其文字
+        /// </summary>
+        public static string DismissMessageBox(Action action, int ms = 5000)
+        {
+            string text = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                if (text != null) return;
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                text = Get<string>(box, "msgbox_text");
+                if (box.InvokeRequired) box.BeginInvoke(new MethodInvoker(box.Close));
+                else box.Close();
+            };
+            timer.Start();
+            try
+            {
+                action();
+                WaitFor(() => text != null, ms);
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// 按 Program.Main 的做法从当前目录载入三张表，再打开主窗口
+        /// </summary>
+        public static MainForm OpenMainForm()
+        {
+            global.LoadSeries(Environment.CurrentDirectory + "/参数曲线序号表.xls");
+            global.LoadTemp1(Environment.CurrentDirectory + "/临时指令指令表.xls");
+            global.LoadTemp2(Environment.CurrentDirectory + "/临时指令指令表2.xls");
+            MainForm form = new MainForm();
+            form.Show();
+            Pump(200);
+            return form;
+        }
+    }
+}
