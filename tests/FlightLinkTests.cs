@@ -86,6 +86,7 @@ namespace 飞行器上位机.Tests
                 {
                     pty.Connect(Ui.Get<SerialPanel>(form, "serialPanel1"));
                     test(form, pty);
+                    Assert.Empty(Ui.TakeMessages());
                 }
                 finally
                 {

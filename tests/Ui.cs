@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -68,33 +70,47 @@ namespace 飞行器上位机.Tests
         }
 
         /// <summary>
-        /// 运行 action 并等待一个消息框出现（可在任一线程上），关闭它并返回其文字
+        /// 任一线程上弹出的消息框都被关闭，其文字按出现顺序记下，测试不会因此卡住
+        /// </summary>
+        static readonly ConcurrentQueue<string> messages = new ConcurrentQueue<string>();
+        static readonly System.Threading.Timer watcher = new System.Threading.Timer(state =>
+        {
+            try
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (box.GetType().Name != "MessageBoxForm" || !box.IsHandleCreated || box.Tag != null) continue;
+                    box.Tag = "closing";
+                    messages.Enqueue(Get<string>(box, "msgbox_text"));
+                    box.BeginInvoke(new MethodInvoker(box.Close));
+                }
+            }
+            catch (InvalidOperationException)
+            {
+                // 窗体列表正被别的线程改动，下次再看
+            }
+        }, null, 50, 50);
+
+        /// <summary>
+        /// 取出并清空已记下的消息框文字
+        /// </summary>
+        public static string[] TakeMessages()
+        {
+            List<string> list = new List<string>();
+            string text;
+            while (messages.TryDequeue(out text)) list.Add(text);
+            return list.ToArray();
+        }
+
+        /// <summary>
+        /// 运行 action 并等待一个消息框出现，返回其文字
         /// </summary>
         public static string DismissMessageBox(Action action, int ms = 5000)
         {
+            TakeMessages();
+            action();
             string text = null;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 50;
-            timer.Tick += (s, e) =>
-            {
-                if (text != null) return;
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box == null) return;
-                text = Get<string>(box, "msgbox_text");
-                if (box.InvokeRequired) box.BeginInvoke(new MethodInvoker(box.Close));
-                else box.Close();
-            };
-            timer.Start();
-            try
-            {
-                action();
-                WaitFor(() => text != null, ms);
-            }
-            finally
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
+            WaitFor(() => messages.TryDequeue(out text), ms);
             return text;
         }
 
@@ -103,6 +119,7 @@ namespace 飞行器上位机.Tests
         /// </summary>
         public static MainForm OpenMainForm()
         {
+            TakeMessages();
             global.LoadSeries(Environment.CurrentDirectory + "/参数曲线序号表.xls");
             global.LoadTemp1(Environment.CurrentDirectory + "/临时指令指令表.xls");
             global.LoadTemp2(Environment.CurrentDirectory + "/临时指令指令表2.xls");
