@@ -117,13 +117,14 @@ namespace 飞行器上位机.Tests
         /// <summary>
         /// 按 Program.Main 的做法从当前目录载入三张表，再打开主窗口
         /// </summary>
-        public static MainForm OpenMainForm()
+        public static MainForm OpenMainForm(bool show = true)
         {
             TakeMessages();
             global.LoadSeries(Environment.CurrentDirectory + "/参数曲线序号表.xls");
             global.LoadTemp1(Environment.CurrentDirectory + "/临时指令指令表.xls");
             global.LoadTemp2(Environment.CurrentDirectory + "/临时指令指令表2.xls");
             MainForm form = new MainForm();
+            if (!show) return form;
             form.Show();
             Pump(200);
             return form;
