@@ -347,6 +347,9 @@ namespace 飞行器上位机
                         }
                         catch (Exception e)
                         {
+                            // Closing the port from the button makes a read in progress fail;
+                            // that is no error, and toggling the button again would reopen it.
+                            if (!SerialOpen) return;
                             MessageBox.Show(e.Message + "\r\n" + e.StackTrace);
                             if (!this.IsDisposed)
                                 this.Invoke(new Method(() => btLink_Click(null, null)));

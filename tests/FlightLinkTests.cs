@@ -18,6 +18,7 @@ namespace 飞行器上位机.Tests
             using (Pty pty = new Pty())
             using (Form host = new Form())
             {
+                Ui.TakeMessages();
                 SerialPanel panel = new SerialPanel();
                 host.Controls.Add(panel);
                 host.Show();
@@ -46,6 +47,16 @@ namespace 飞行器上位机.Tests
                 Assert.Equal("连接", panel.btText);
                 panel.Send7(2, 0, 0, 0, 0, 0);
                 Assert.Empty(pty.Read(1, 300));
+
+                // 读线程正读时关闭：不报错，也不重新打开
+                for (int i = 0; i < 10; i++)
+                {
+                    pty.Connect(panel);
+                    panel.Close();
+                }
+                Ui.Pump(300);
+                Assert.Equal("连接", panel.btText);
+                Assert.Empty(Ui.TakeMessages());
             }
         }
 
