@@ -52,7 +52,9 @@ namespace 飞行器上位机.Tests
                 for (int i = 0; i < 10; i++)
                 {
                     pty.Connect(panel);
+                    Ui.Pump(20);
                     panel.Close();
+                    Ui.Pump(20);
                 }
                 Ui.Pump(300);
                 Assert.Equal("连接", panel.btText);
