@@ -82,7 +82,9 @@ namespace 飞行器上位机
 
             MinimumSize = new Size(400, 320);
             MaximumSize = Screen.PrimaryScreen.WorkingArea.Size;
-
+            // Like FormTemp's buttons, the layout is run once more after display, when font
+            // scaling has changed the designer sizes.
+            Shown += Form_SizeChanged;
         }
 
         private void Form_SizeChanged(object sender, EventArgs e)

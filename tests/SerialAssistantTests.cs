@@ -47,6 +47,8 @@ namespace 飞行器上位机.Tests
         {
             WithAssistant((ms, pty) =>
             {
+                // 三个发送键都在各自输入框右侧，没被盖住
+                Assert.True(C<Button>(ms, "button3").Left >= C<TextBox>(ms, "tbIn3").Right);
                 TextBox tbOut = C<TextBox>(ms, "tbOut");
                 pty.Write(0x48, 0x69, 0x0A);
                 Assert.True(Ui.WaitFor(() => tbOut.Text == "48 69 a "));
