@@ -47,8 +47,10 @@ namespace 飞行器上位机.Tests
         {
             WithAssistant((ms, pty) =>
             {
-                // 三个发送键都在各自输入框右侧，没被盖住
-                Assert.True(C<Button>(ms, "button3").Left >= C<TextBox>(ms, "tbIn3").Right);
+                // 三个发送键都在窗口之内、各自输入框右侧
+                Button button3 = C<Button>(ms, "button3");
+                Assert.True(button3.Left >= C<TextBox>(ms, "tbIn3").Right);
+                Assert.True(C<Panel>(ms, "MainPanel").Left + button3.Right <= ms.ClientSize.Width);
                 TextBox tbOut = C<TextBox>(ms, "tbOut");
                 pty.Write(0x48, 0x69, 0x0A);
                 Assert.True(Ui.WaitFor(() => tbOut.Text == "48 69 a "));
