@@ -711,7 +711,7 @@ namespace 飞行器上位机
                 if (tp.Controls.Count > 0)
                 {
                     TabControl tc = tp.Controls[0] as TabControl;
-                    if (tc != null && tp.Width > 12)
+                    if (tc != null)
                     {
                         // Splits the strip width evenly among the tabs. The 12 pixels allow for
                         // borders. This needs a tab control that is the first child and has at
