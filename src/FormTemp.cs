@@ -53,6 +53,8 @@ namespace 飞行器上位机
             this.FormIndex = formCount ++;
             this.BackColor = Color.FromArgb(150, 150, 250);
             pbMore.Visible = false;
+            // Ctrl released in another window never reaches KeyUp here.
+            this.Deactivate += (sender, e) => dragFlag = false;
         }
 
         /// <summary>
@@ -66,11 +68,13 @@ namespace 飞行器上位机
             // With the icon shown, the title starts at x=55 to clear the 50-pixel-wide icon at
             // x=1, and uses the larger font.
             if (pbIcon.Visible)
-                e.Graphics.DrawString(title, new Font("隶书", 20, FontStyle.Bold),
-                        new SolidBrush(Color.Black), 55, 10);
+                using (Font font = new Font("隶书", 20, FontStyle.Bold))
+                    e.Graphics.DrawString(title, font,
+                        Brushes.Black, 55, 10);
             else
-                e.Graphics.DrawString(title, new Font("隶书", 15, FontStyle.Bold),
-                    new SolidBrush(Color.Black), 10, 8);
+                using (Font font = new Font("隶书", 15, FontStyle.Bold))
+                    e.Graphics.DrawString(title, font,
+                    Brushes.Black, 10, 8);
 
             // Builds a rounded outline from four 90-degree arcs in 5x5 squares at the corners and
             // clips the window to it with Region; MainForm_SizeChanged repeats the same steps.
@@ -85,8 +89,14 @@ namespace 飞行器上位机
             r.X = 0;
             p.AddArc(r, 90, 90);
             p.CloseFigure();
+            // The form keeps no use for the region it had, nor for the path, pen and graphics.
+            Region old = this.Region;
             this.Region = new Region(p);
-            this.CreateGraphics().DrawPath(new Pen(Color.LightGray), p);
+            if (old != null) old.Dispose();
+            using (Graphics g = this.CreateGraphics())
+            using (Pen pen = new Pen(Color.LightGray))
+                g.DrawPath(pen, p);
+            p.Dispose();
         }
 
         /// <summary>
@@ -167,8 +177,10 @@ namespace 飞行器上位机
                 // in the high 16 bits.
                 case 0x84: // WM_NCHITTEST
                     base.WndProc(ref m);
-                        Point vPoint = new Point((int)m.LParam & 0xFFFF,
-                                               (int)m.LParam >> 16 & 0xFFFF);
+                        // Both words are signed, since a monitor left of or above the primary
+                        // one has negative coordinates.
+                        Point vPoint = new Point((short)(long)m.LParam,
+                                               (short)((long)m.LParam >> 16));
                         vPoint = PointToClient(vPoint);
                         // Corners take priority over edges. For a 600x400 client, point (598, 200)
                         // has X >= 595 and Y outside both bands, so it gets HTRIGHT; (2, 398)
@@ -211,8 +223,14 @@ namespace 飞行器上位机
             r.X = 0;
             p.AddArc(r, 90, 90);
             p.CloseFigure();
+            // The form keeps no use for the region it had, nor for the path, pen and graphics.
+            Region old = this.Region;
             this.Region = new Region(p);
-            this.CreateGraphics().DrawPath(new Pen(Color.LightGray), p);
+            if (old != null) old.Dispose();
+            using (Graphics g = this.CreateGraphics())
+            using (Pen pen = new Pen(Color.LightGray))
+                g.DrawPath(pen, p);
+            p.Dispose();
 
             // Buttons are laid out from the right edge in 30-pixel steps. At Width 600 with all
             // shown, close, max, min and more sit at 570, 540, 510 and 480; with maximize hidden,

@@ -48,23 +48,25 @@ namespace 飞行器上位机
                 switch (LedStyle)
                 {
                     case Style.Ellipse:
-                        // Fills the paint clip rectangle. The gradient brush is built on the same
-                        // shape, so the centre colour fades to the single surround colour at the
-                        // edge.
-                        gp.AddEllipse(e.ClipRectangle);
+                        // Fills the whole control, even when only part of it is repainted. The
+                        // gradient brush is built on the same shape, so the centre colour fades
+                        // to the single surround colour at the edge.
+                        gp.AddEllipse(ClientRectangle);
                         bsh = new PathGradientBrush(gp);
                         bsh.CenterColor = color[(int)ledState, 0];
                         bsh.SurroundColors = new Color[] { color[(int)ledState, 1] };
-                        e.Graphics.FillEllipse(bsh, e.ClipRectangle);
+                        e.Graphics.FillEllipse(bsh, ClientRectangle);
                         break;
                     case Style.Rectangle:
-                        gp.AddRectangle(e.ClipRectangle);
+                        gp.AddRectangle(ClientRectangle);
                         bsh = new PathGradientBrush(gp);
                         bsh.CenterColor = color[(int)ledState, 0];
                         bsh.SurroundColors = new Color[] { color[(int)ledState, 1] };
-                        e.Graphics.FillRectangle(bsh, e.ClipRectangle);
+                        e.Graphics.FillRectangle(bsh, ClientRectangle);
                         break;
                 }
+                gp.Dispose();
+                bsh.Dispose();
             }
             catch
             {

@@ -43,8 +43,8 @@ namespace 飞行器上位机
             get
             {
                 // When nothing is selected the index is -1, which the designer sets at start, and
-                // the collection indexer then throws.
-                return comboBoxEx1.Items[comboBoxEx1.SelectedIndex].ToString();
+                // the name is then empty.
+                return comboBoxEx1.SelectedIndex < 0 ? "" : comboBoxEx1.Items[comboBoxEx1.SelectedIndex].ToString();
             }
         }
         public ComboBox.ObjectCollection Items{
@@ -95,8 +95,8 @@ namespace 飞行器上位机
                 }
             set
             {
-                // There is no range check. The width menu's opening handler indexes item lineWidth
-                // - 1, so any width outside 1–5 makes opening that submenu throw.
+                // There is no range check. The width menu's opening handler checks item lineWidth
+                // - 1, so a width outside 1–5 leaves no item checked.
                 lineWidth = value;
                 if (WidthChange != null) WidthChange();
                 // Refresh also invalidates child controls, so the swatch is redrawn with the new
@@ -149,8 +149,8 @@ namespace 飞行器上位机
                 comboBoxEx1.ContentLayout = ComboBoxEx.EnumLayout.Reverse;
                 ContextMenuStrip cms = new ContextMenuStrip();
                 ToolStripMenuItem thinner = new ToolStripMenuItem("线宽");
-                // Marks the item for the current width. For example, width 3 checks item index 2.
-                thinner.DropDownOpening += (d, e) => { ((ToolStripMenuItem)((ToolStripMenuItem)cms.Items[0]).DropDownItems[(lineWidth - 1)]).Checked = true; };
+                // Marks only the item for the current width. For example, width 3 checks item index 2.
+                thinner.DropDownOpening += (d, e) => { for (int j = 0; j < thinner.DropDownItems.Count; j++) ((ToolStripMenuItem)thinner.DropDownItems[j]).Checked = j == lineWidth - 1; };
                 cms.Items.Add(thinner);
                 int maxWidth = 5;
                 for (int i = 0; i < maxWidth; i++)
@@ -166,18 +166,19 @@ namespace 飞行器上位机
                         }
                         // The clicked item's position plus one gives the width. For example, the
                         // item "4" sits at index 3, giving 4.
+                        // The setter raises WidthChange.
                         LineWidth = ((ToolStripMenuItem)cms.Items[0]).DropDownItems.IndexOf(((ToolStripMenuItem)sender)) + 1;
-                        if (WidthChange != null) WidthChange();
                         
                     };
                 }
                 ToolStripMenuItem enab = new ToolStripMenuItem("显示");
                 cms.Items.Add(enab);
                 enab.Checked = true;
-                // The item flips its own check mark, then copies it into Visible, which raises
-                // VisibleChange.
+                // The check mark follows Visible, which the swatch also toggles. A click flips
+                // Visible, which raises VisibleChange.
+                cms.Opening += (sender, e) => enab.Checked = visible;
                 enab.Click += (sender,e)=> {
-                    ((ToolStripMenuItem)sender).Checked = !((ToolStripMenuItem)sender).Checked;
+                    ((ToolStripMenuItem)sender).Checked = !visible;
                     Visible = ((ToolStripMenuItem)sender).Checked;
                 };
                 ToolStripMenuItem rMaxMin = new ToolStripMenuItem("放大倍数");
@@ -215,8 +216,9 @@ namespace 飞行器上位机
         {
             // Black goes down first so the translucent hidden colour shows as grey rather than as
             // the parent's background.
-            e.Graphics.FillRectangle(new SolidBrush(Color.Black), e.ClipRectangle);
-            e.Graphics.FillRectangle(new SolidBrush(color), e.ClipRectangle);
+            e.Graphics.FillRectangle(Brushes.Black, e.ClipRectangle);
+            using (SolidBrush brush = new SolidBrush(color))
+                e.Graphics.FillRectangle(brush, e.ClipRectangle);
             
             // These points form a zigzag across the swatch. For the 25×25 designer size they are
             // (0,22), (8,5), (16,22) and (25,5).
@@ -227,7 +229,8 @@ namespace 飞行器上位机
                              new Point( pbColor.Width,(int)(pbColor.Height*0.2))
                            };
             
-            e.Graphics.DrawLines(new Pen(Color, LineWidth), ptsArray);
+            using (Pen pen = new Pen(Color, LineWidth))
+                e.Graphics.DrawLines(pen, ptsArray);
         }
 
         private void pbColor_MouseDown(object sender, MouseEventArgs e)
@@ -244,6 +247,7 @@ namespace 飞行器上位机
                 {
                     Color = dialog.Color;
                 }
+                dialog.Dispose();
             }
         }
 

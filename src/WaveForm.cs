@@ -31,7 +31,7 @@ namespace 飞行器上位机
         float incX = 0;					// 每次拖拽X轴增量
         float incY = 0;					// 每次拖拽Y轴增量
         /// <summary>
-        /// Replaced by a new bitmap of the control's size on every paint.
+        /// Replaced by a new bitmap of the control's size on every paint; the old one is disposed.
         /// </summary>
         Bitmap bmWave = new Bitmap(600, 400);		// 图像缓冲
 
@@ -391,10 +391,10 @@ namespace 飞行器上位机
                 // Pixel to absolute data index. For example, with MinX 100, MaxX 600 and width
                 // 500, pixel 250 gives index 350.
                 CursorX[ShowSeq] = (int)Math.Round(MinX + ShowX[ShowSeq] / (float)this.Width * (MaxX - MinX), 0);
-                if (CursorRefresh != null && (ShowSeq == 0 || ShowSeq == 2))
+                if (CursorRefresh != null && Lines.Count > 0 && (ShowSeq == 0 || ShowSeq == 2))
                 {
                     TimeSpan ts;
-                    // Times come from the first line only, so this needs at least one line.
+                    // Times come from the first line only, so there are none without a line.
                     // Indices outside the stored data give DateTime.MinValue.
                     DateTime dt1 = Lines[0].Points.GetTime(CursorX[0]), dt2 = Lines[0].Points.GetTime(CursorX[2]);
                     // The interval is always reported as non-negative, whichever cursor is on the
@@ -472,10 +472,14 @@ namespace 飞行器上位机
         {
             try
             {
+                bmWave.Dispose();
                 bmWave = new Bitmap(this.Width, this.Height);
                 Graphics g = Graphics.FromImage(bmWave);
+                // One brush and pen each for the background and the axis marks, disposed with g.
+                SolidBrush backBrush = new SolidBrush(BackgroundColor), gridBrush = new SolidBrush(GridColor);
+                Pen gridPen = new Pen(GridColor);
 
-                g.FillRectangle(new SolidBrush(BackgroundColor), g.ClipBounds);  //绘制背景
+                g.FillRectangle(backBrush, g.ClipBounds);  //绘制背景
                 //绘制XY轴网，刻度
                 Pen p = new Pen(GridColor, 1);
                 p.DashStyle = DashStyle.Dot;
@@ -498,14 +502,14 @@ namespace 飞行器上位机
                     SizeF ss = g.MeasureString(label, this.Font);
                     if (showGrid)
                         g.DrawLine(p, i, 0, i, this.Height);
-                    g.FillRectangle(new SolidBrush(BackgroundColor), new RectangleF((float)i - ss.Width / 2, this.Height - ss.Height - 7, ss.Width, ss.Height));
-                    g.DrawString(label, this.Font, new SolidBrush(GridColor),
+                    g.FillRectangle(backBrush, new RectangleF((float)i - ss.Width / 2, this.Height - ss.Height - 7, ss.Width, ss.Height));
+                    g.DrawString(label, this.Font, gridBrush,
                         i - ss.Width / 2, this.Height - ss.Height - 7);
-                    g.DrawLine(new Pen(GridColor), i, this.Height, i, this.Height - 5);
+                    g.DrawLine(gridPen, i, this.Height, i, this.Height - 5);
                     for (int k = 1; k < 5; k++)
                     {
                         i += scaleX;
-                        g.DrawLine(new Pen(GridColor), i, this.Height, i, this.Height - 3);
+                        g.DrawLine(gridPen, i, this.Height, i, this.Height - 3);
                     }
                     drawX += Xi;
                 }
@@ -527,14 +531,14 @@ namespace 飞行器上位机
                         SizeF ss = g.MeasureString(label, this.Font);
                         if (showGrid)
                             g.DrawLine(p, 0, j, this.Width, j);
-                        g.FillRectangle(new SolidBrush(BackgroundColor), new RectangleF(7, j - ss.Height / 2, ss.Width, ss.Height));
-                        g.DrawString(label, this.Font, new SolidBrush(GridColor), 7, j - ss.Height / 2);
-                        g.DrawLine(new Pen(GridColor), 0, j, 5, j);
+                        g.FillRectangle(backBrush, new RectangleF(7, j - ss.Height / 2, ss.Width, ss.Height));
+                        g.DrawString(label, this.Font, gridBrush, 7, j - ss.Height / 2);
+                        g.DrawLine(gridPen, 0, j, 5, j);
                         for (int k = 1; k < 5; k++)
                         {
                             j += scaleY;
                             if (j > this.Height - 25) break;
-                            g.DrawLine(new Pen(GridColor), 0, j, 3, j);
+                            g.DrawLine(gridPen, 0, j, 3, j);
                         }
                     }
                     drawY += Yi;
@@ -581,19 +585,23 @@ namespace 飞行器上位机
                                     g.DrawRectangle(p1, pointsF[j1].X - 1 - Lines[i1].LineWidth / 2, pointsF[j1].Y - 1 - Lines[i1].LineWidth / 2, Lines[i1].LineWidth + 2, Lines[i1].LineWidth + 2);
                             }
                             g.DrawLines(p1, pointsF);
+                            p1.Dispose();
                         }
                     }
                 }
 
                 if (ShowCursor)
                 {
-                    g.DrawLine(new Pen(Color.Yellow, 2), ShowX[0], 0, ShowX[0], this.Height);
-                    g.DrawLine(new Pen(Color.Orange, 2), ShowX[2], 0, ShowX[2], this.Height);
+                    using (Pen yellow = new Pen(Color.Yellow, 2), orange = new Pen(Color.Orange, 2))
+                    {
+                        g.DrawLine(yellow, ShowX[0], 0, ShowX[0], this.Height);
+                        g.DrawLine(orange, ShowX[2], 0, ShowX[2], this.Height);
+                    }
                     // Recomputed here as well so the readout stays correct after zoom or pan, not
                     // only after a cursor drag.
                     CursorX[0] = (int)Math.Round(MinX + ShowX[0] / (float)this.Width * (MaxX - MinX), 0);
                     CursorX[2] = (int)Math.Round(MinX + ShowX[2] / (float)this.Width * (MaxX - MinX), 0);
-                    if (CursorRefresh != null)
+                    if (CursorRefresh != null && Lines.Count > 0)
                     {
                         TimeSpan ts;
                         DateTime dt1 = Lines[0].Points.GetTime(CursorX[0]), dt2 = Lines[0].Points.GetTime(CursorX[2]);
@@ -607,6 +615,11 @@ namespace 飞行器上位机
                 // An exception anywhere above is swallowed and leaves the control showing whatever
                 // was painted before.
                 e.Graphics.DrawImage(bmWave, new PointF(0, 0));
+                backBrush.Dispose();
+                gridBrush.Dispose();
+                gridPen.Dispose();
+                p.Dispose();
+                g.Dispose();
             }
             catch (Exception)
             {

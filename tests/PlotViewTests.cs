@@ -89,5 +89,21 @@ namespace 飞行器上位机.Tests
                 Assert.Equal("40", graph.Lines[3].series.LabelText);
             });
         }
+
+        [Fact]
+        public void CursorsOnAPlotWithNoLineYetMoveWithoutError()
+        {
+            using (Form host = new Form())
+            {
+                WaveForm wf = new WaveForm { Dock = DockStyle.Fill };
+                string times = null;
+                wf.CursorRefresh += (t1, t2, dt) => times = dt;
+                host.Controls.Add(wf);
+                host.Show();
+                wf.ContextMenu.MenuItems[5].PerformClick();      // 光标
+                Ui.Call(wf, "WaveForm_MouseMove", null, Mouse(MouseButtons.None, 30, 50));
+                Assert.Null(times);
+            }
+        }
     }
 }
