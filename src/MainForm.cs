@@ -161,7 +161,7 @@ namespace 飞行器上位机
 
         /// <summary>
         /// Plans all four pick-and-place legs up front and stores each leg's outputs in MATLAB
-        /// globals for auto1..auto3 to replay. AllOK stays -1 unless every leg solves, and each leg
+        /// globals for auto1..auto4 to replay. AllOK stays -1 unless every leg solves, and each leg
         /// starts from the pose solved by the previous one through inputq0.
         /// </summary>
         string auto =
@@ -337,6 +337,19 @@ namespace 飞行器上位机
             "                        %延时2s=2000ms";
 
         /// <summary>
+        /// Publishes leg 4's servo values the same way as auto3.
+        /// </summary>
+        string auto4 =
+            "%% 4 %%%%%%%\r\n" +
+            "                        global outputnum4;\r\n" +
+            "                        outputqq1=outputnum4(1);\r\n" +
+            "                        outputqq2=outputnum4(2);\r\n" +
+            "                        outputqq3=outputnum4(3);\r\n" +
+            "                        outputqq4=outputnum4(4);\r\n" +
+            "                        outputqq5=outputnum4(5);\r\n" +
+            "                        outputqq6=outputnum4(6);";
+
+        /// <summary>
         /// Frames of the loading text drawn by T_Tick. showsCnt is a byte, so it wraps at 256.
         /// Because 256 is not a multiple of 7, the dot cycle skips one frame at each wrap.
         /// </summary>
@@ -347,9 +360,8 @@ namespace 飞行器上位机
         /// </summary>
         bool stop = false;
         /// <summary>
-        /// Checked only between the stages of btStart_Click. Because that handler runs on the UI
-        /// thread, a click on the stop button is not processed until the whole sequence has
-        /// finished.
+        /// Checked only between the stages of btStart_Click. That handler runs on the UI thread, so
+        /// it lets pending clicks, such as one on the stop button, through before each check.
         /// </summary>
         bool stopAuto = false;
 
@@ -478,8 +490,8 @@ namespace 飞行器上位机
                 // Windows, so bytes 3..6 are reversed.
                 byte[] s = new byte[7];
                 s[0] = 0xf0;
-                // SelectedIndex is -1 until the user picks an item, and indexing the list with it
-                // throws.
+                // SelectedIndex is -1 until the user picks an item; nothing is sent then.
+                if (combo.SelectedIndex < 0) return;
                 s[1] = global.listTemp1[combo.SelectedIndex].byte1;
                 s[2] = global.listTemp1[combo.SelectedIndex].byte2;
                 float value = (float)data.Value;
@@ -844,12 +856,15 @@ namespace 飞行器上位机
         {
             if (!useMatlab)
             {
+                // The timer runs while MATLAB loads; a connect meanwhile starts no second load.
+                if (t.Enabled) return;
                 splitContainer3.SplitterDistance = splitContainer3.Height * 2 / 3;
                 splitContainer3.IsSplitterFixed = false;
-                // Tick is subscribed again on each connect before MATLAB is ready. If that happens
-                // more than once, T_Tick runs once per subscription.
+                // Tick is subscribed on each connect before MATLAB is ready, so the earlier
+                // subscription is removed first and T_Tick runs once per tick.
                 t.Enabled = true;
                 t.Interval = 500;
+                t.Tick -= T_Tick;
                 t.Tick += T_Tick;
                 t.Start();
                 BackgroundWorker bk = new BackgroundWorker();
@@ -955,7 +970,9 @@ namespace 飞行器上位机
                 // Refresh clears the previous frame, and only then is the next text drawn. The
                 // Graphics object was created before the refresh.
                 splitContainer3.Panel2.Refresh();
-                g.DrawString(shows[(showsCnt++) % shows.Length], new Font("隶书", 12), Brushes.Black, splitContainer3.Panel2.Width / 2 - 40, splitContainer3.Panel2.Height / 2 - 5);
+                using (Font font = new Font("隶书", 12))
+                    g.DrawString(shows[(showsCnt++) % shows.Length], font, Brushes.Black, splitContainer3.Panel2.Width / 2 - 40, splitContainer3.Panel2.Height / 2 - 5);
+                g.Dispose();
             }
         }
 
@@ -1036,12 +1053,11 @@ namespace 飞行器上位机
             matlab.Execute(endControl1);
         }
         /// <summary>
-        /// If DoWork threw, this read still happens, and it returns the OK value left from an
-        /// earlier run.
+        /// If DoWork threw, OK may be left from an earlier run, so nothing is stepped.
         /// </summary>
         private void Bk_RunWorkerCompleted1(object sender, RunWorkerCompletedEventArgs e)
         {
-            if ((double)matlab.GetVariable("OK", "base") > 0)
+            if (e.Error == null && (double)matlab.GetVariable("OK", "base") > 0)
             {
                 BackgroundWorker bk = new BackgroundWorker();
                 bk.DoWork += Bk_DoWork2;
@@ -1085,6 +1101,7 @@ namespace 飞行器上位机
             matlab.Execute("autoinputposiZ2=" + dsDstz2.Value.ToString() + ";");
 
             matlab.Execute("endeffector=" + dsJia.Value.ToString() + ";");
+            matlab.Execute("AutoInputEndeffector=" + dsJia.Value.ToString() + ";");
 
             matlab.Execute(auto);
             // Nothing is replayed unless all four legs planned successfully. The completion
@@ -1098,20 +1115,21 @@ namespace 飞行器上位机
                     matlab.Execute(auto1);
                     Deal();
 
+                    Application.DoEvents();
                     if (!stopAuto)
                     {
                         matlab.Execute(auto2);
                         Deal();
+                        Application.DoEvents();
                         if (!stopAuto)
                         {
                             matlab.Execute(auto3);
                             Deal();
 
+                            Application.DoEvents();
                             if (!stopAuto)
                             {
-                                // auto3 is run a second time here, so this stage sends leg 3's
-                                // values again.
-                                matlab.Execute(auto3);
+                                matlab.Execute(auto4);
                                 Deal();
                             }
                         }

@@ -70,6 +70,8 @@ namespace 飞行器上位机
             sendTimer.Elapsed += tSend;
             sendTimer.Interval = 500;
             sendTimer.AutoReset = true;
+            // Ticks run on the UI thread, where the send reads the boxes.
+            sendTimer.SynchronizingObject = this;
             // Started at once so that checking cbTimer takes effect on the next tick without
             // further setup.
             sendTimer.Start();
@@ -158,8 +160,7 @@ namespace 飞行器上位机
         }
 
         /// <summary>
-        /// Also called from tSend on a thread-pool thread, with null sender and args. The catch
-        /// therefore marshals the uncheck of cbTimer through Invoke.
+        /// Also called from tSend, with null sender and args.
         /// </summary>
         private void btSend_Click(object sender, EventArgs e)
         {
@@ -221,13 +222,16 @@ namespace 飞行器上位机
                 {
                     // The whole file is read into one string and sent through WriteLine. Binary
                     // content is decoded as text before it is sent.
-                    StreamReader sr = new StreamReader(op.FileName);
-                    Cursor = Cursors.WaitCursor;
-                    WriteLine?.Invoke(sr.ReadToEnd());
-                    Cursor = Cursors.Default;
+                    using (StreamReader sr = new StreamReader(op.FileName))
+                    {
+                        Cursor = Cursors.WaitCursor;
+                        WriteLine?.Invoke(sr.ReadToEnd());
+                        Cursor = Cursors.Default;
+                    }
                 }
             }catch(Exception ex)
             {
+                Cursor = Cursors.Default;
                 MessageBox.Show(ex.Message);
             }
         }
@@ -242,8 +246,9 @@ namespace 飞行器上位机
                 sbhex.Clear();
                 if (cbHexSend.Checked)
                 {
-                    for (int i = 0; i < tbIn.Text.Length; i++)
-                        sbhex.Append(Convert.ToString((int)tbIn.Text[i], 16) + " ");
+                    // Bytes in the same encoding that sending and the reverse step use.
+                    foreach (byte b in Encoding.Default.GetBytes(tbIn.Text))
+                        sbhex.Append(Convert.ToString(b, 16) + " ");
                     tbIn.Text = sbhex.ToString();
                 }
                 else
@@ -272,9 +277,8 @@ namespace 飞行器上位机
                         changeFlag = false;
                         cbHexSend.Checked = true;
                         tbIn.Focus();
-                        // The token position is found on the basis that each token took three
-                        // characters, "xx ". For example, token index 2 starts at offset 6.
-                        tbIn.Select(3 * i, strs[i].Length);
+                        // Token i is the i-th run of characters between separators.
+                        tbIn.Select(Regex.Matches(tbIn.Text, @"[^ \r\n]+")[i].Index, strs[i].Length);
                     }
                 }
             }
@@ -450,9 +454,7 @@ namespace 飞行器上位机
         {
             if (cbTimer.Checked)
             {
-                // Timer ticks run on a thread-pool thread because sendTimer has no
-                // SynchronizingObject. The send therefore reads the input controls off the UI
-                // thread.
+                // sendTimer's SynchronizingObject runs the tick on the UI thread.
                 btSend_Click(null, null);
             }
         }

@@ -45,9 +45,10 @@ namespace 飞行器上位机
         {
             if(serial!=null)
             {
-                // The reader thread is aborted and the port reference dropped. The button text and
-                // SerialOpen are left unchanged.
+                // The reader thread is aborted, the port closed and its reference dropped. The
+                // button text and SerialOpen are left unchanged; the next click resets them.
                 thread.Abort();
+                serial.Close();
                 serial = null;
             }
         }
@@ -272,9 +273,10 @@ namespace 飞行器上位机
                 }
                 else
                 {
-                    // Clearing the flag ends the reader loop.
+                    // Clearing the flag ends the reader loop. After ExceptionClose there is no
+                    // port left to close.
                     SerialOpen = false;
-                    serial.Close();         //关闭串口
+                    if (serial != null) serial.Close();         //关闭串口
                     serial = null;          //释放
                     thread = null;
                     buttonEx1.LedState = Led.State.Off;
@@ -324,6 +326,8 @@ namespace 飞行器上位机
         {
             while (SerialOpen)
             {
+                // A local copy, since closing the link sets the field to null at any moment.
+                SerialPort serial = this.serial;
                 if (serial != null)
                 {
                     if (serial.IsOpen)
@@ -373,7 +377,7 @@ namespace 飞行器上位机
                     // Example with TwoCols, width 191 and height 30: slot 3 goes to x=95,
                     // y=30+(30-32)/2=29.
                     Controls[i].Location = new Point(this.Width / (int)(layoutcontent + 1) * ((m) % (int)(layoutcontent + 1)), controlHeight * ((m) / (int)(layoutcontent + 1))
-                        + ((controlHeight - Controls[i].Height) / ((int)(layoutcontent + 1))));  //保证1.5位的位置在控件中间
+                        + ((controlHeight - Controls[i].Height) / 2));  //保证1.5位的位置在控件中间
                     Controls[i].Width = this.Width / (int)(layoutcontent + 1);
                     m++;
                 }

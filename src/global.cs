@@ -54,8 +54,9 @@ namespace 飞行器上位机
         /// <summary>
         /// Clears the target list first, so reloading replaces rather than appends. Each line needs
         /// a name, a decimal byte and a hexadecimal byte; "A 3 1F" gives DataSend("A", 3, 31). Two
-        /// separators in a row leave an empty field that does not parse. Encoding.Default reads the
-        /// system ANSI code page.
+        /// separators in a row leave an empty field that does not parse. A line with fewer fields,
+        /// such as a blank one, is skipped. Encoding.Default reads the system ANSI code page. The
+        /// reader, and with it the file, is closed when reading ends.
         /// </summary>
         static private void LoadTemp(List<DataSend> list, string path)
         {
@@ -66,10 +67,11 @@ namespace 飞行器上位机
             {
                 fs = new FileStream(path, FileMode.Open,
                     FileAccess.Read, FileShare.ReadWrite);
-                StreamReader sr = new StreamReader(fs, Encoding.Default);
+                using (StreamReader sr = new StreamReader(fs, Encoding.Default))
                 while (!sr.EndOfStream)
                 {
                     string[] sa = sr.ReadLine().Split(new char[] { ' ', '\t' });
+                    if (sa.Length < 3) continue;
                     list.Add(new DataSend(sa[0], byte.Parse(sa[1]),
                         byte.Parse(sa[2], NumberStyles.HexNumber)));
                 }
@@ -89,7 +91,8 @@ namespace 飞行器上位机
             {
                 fs = new FileStream(path, FileMode.Open,
                     FileAccess.Read, FileShare.ReadWrite);
-                StreamReader sr = new StreamReader(fs, Encoding.Default);
+                // The reader, and with it the file, is closed when reading ends.
+                using (StreamReader sr = new StreamReader(fs, Encoding.Default))
                 while (!sr.EndOfStream)
                 {
                     string[] sa = sr.ReadLine().Split(new char[] { ' ', '\t' });

@@ -14,11 +14,13 @@ namespace 飞行器上位机.Tests
     {
         public List<string> Scripts = new List<string>();
         public Dictionary<string, double> Vars = new Dictionary<string, double>();
+        public Action<string> OnExecute;
         public int Visible { get; set; }
 
         public string Execute(string script)
         {
             Scripts.Add(script);
+            if (OnExecute != null) OnExecute(script);
             Match m = Regex.Match(script, @"^(\w+)=(-?[\d.]+);$");
             if (m.Success) Vars[m.Groups[1].Value] = double.Parse(m.Groups[2].Value);
             return "";
@@ -146,8 +148,16 @@ namespace 飞行器上位机.Tests
                 Assert.Equal("执行完成", message);
                 Assert.Equal(4 * 42, pty.Read(4 * 42).Length);
                 Assert.Equal(3, matlab.Vars["endeffector"]);
-                string[] legs = { "auto", "auto1", "auto2", "auto3", "auto3" };
+                Assert.Equal(3, matlab.Vars["AutoInputEndeffector"]);
+                string[] legs = { "auto", "auto1", "auto2", "auto3", "auto4" };
                 Assert.Equal(legs.Select(n => Ui.Get<string>(form, n)), matlab.Scripts.Skip(matlab.Scripts.Count - 5));
+
+                // 第一段执行时按停止：其后各段不再执行
+                Button stop = Ui.Get<Button>(form, "btStopAuto");
+                matlab.OnExecute = s => { if (s == Ui.Get<string>(form, "auto1")) form.BeginInvoke(new MethodInvoker(() => Ui.Click(stop))); };
+                Assert.Equal("执行完成", Ui.DismissMessageBox(() => Ui.Click(Ui.Get<Button>(form, "btStart"))));
+                Assert.Equal(42, pty.Read(4 * 42, 500).Length);
+                Assert.Equal(Ui.Get<string>(form, "auto1"), matlab.Scripts.Last());
             });
         }
 
@@ -171,6 +181,8 @@ namespace 飞行器上位机.Tests
                 TabPage page = Ui.Get<TabPage>(form, "tabPage25");
                 ComboBox combo = page.Controls.OfType<ComboBox>().Single();
                 Assert.Equal(global.listTemp1.Count, combo.Items.Count);
+                Ui.Click(page.Controls.OfType<Button>().Single());     // 未选指令：不发送
+                Assert.Empty(pty.Read(1, 200));
                 combo.SelectedIndex = 2;    // Servo2 0 2
                 page.Controls.OfType<DataShowSet>().Single().Value = 300;
                 Ui.Click(page.Controls.OfType<Button>().Single());

@@ -59,7 +59,31 @@ namespace 飞行器上位机.Tests
                 Ui.Pump(300);
                 Assert.Equal("连接", panel.btText);
                 Assert.Empty(Ui.TakeMessages());
+
+                // 异常关闭：端口随即关上，再按一次按键回到“连接”
+                pty.Connect(panel);
+                System.IO.Ports.SerialPort port = Ui.Get<System.IO.Ports.SerialPort>(panel, "serial");
+                panel.ExceptionClose();
+                Assert.False(port.IsOpen);
+                panel.btLink_Click(null, null);
+                Assert.Equal("连接", panel.btText);
+                Assert.Empty(Ui.TakeMessages());
             }
+        }
+
+        [Fact]
+        public void TheLinkLampRepaintedInPartDrawsTheSameLamp()
+        {
+            Led led = new Led { Size = new System.Drawing.Size(40, 40) };
+            System.Drawing.Bitmap whole = new System.Drawing.Bitmap(40, 40), part = new System.Drawing.Bitmap(40, 40);
+            System.Drawing.Rectangle dirty = new System.Drawing.Rectangle(0, 0, 20, 20);
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(whole))
+                Ui.Call(led, "Led_Paint", led, new PaintEventArgs(g, led.ClientRectangle));
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(part))
+                Ui.Call(led, "Led_Paint", led, new PaintEventArgs(g, dirty));
+            for (int x = 0; x < 20; x += 3)
+                for (int y = 0; y < 20; y += 3)
+                    Assert.Equal(whole.GetPixel(x, y), part.GetPixel(x, y));
         }
 
         [Fact]
@@ -126,6 +150,7 @@ namespace 飞行器上位机.Tests
                 ratio.Text = "2.5";
                 Ui.Call(ratio, "OnKeyDown", new KeyEventArgs(Keys.Return));
                 Assert.Equal(2.5f, line.series.Ratio);
+                Assert.Equal("", new SeriesSel().SelectedName);
             });
         }
 

@@ -64,6 +64,12 @@ namespace 飞行器上位机.Tests
                 C<TextBox>(ms, "tbIn").Text = "AB";
                 Ui.Click(C<Button>(ms, "btSend"));
                 Assert.Equal(Encoding.ASCII.GetBytes("AB"), pty.Read(2));
+                C<TextBox>(ms, "tbIn").Text = "中";
+                C<CheckBox>(ms, "cbHexSend").Checked = true;
+                Assert.Equal(string.Concat(Encoding.Default.GetBytes("中").Select(b => b.ToString("x") + " ")), C<TextBox>(ms, "tbIn").Text);
+                C<CheckBox>(ms, "cbHexSend").Checked = false;
+                Assert.Equal("中", C<TextBox>(ms, "tbIn").Text);
+                C<TextBox>(ms, "tbIn").Text = "AB";
                 C<CheckBox>(ms, "cbHexSend").Checked = true;
                 Assert.Equal("41 42 ", C<TextBox>(ms, "tbIn").Text);
                 C<TextBox>(ms, "tbIn2").Text = "f0 1";
@@ -83,8 +89,12 @@ namespace 飞行器上位机.Tests
                 C<CheckBox>(ms, "cbHexSend").Checked = true;
                 C<TextBox>(ms, "tbIn").Text = "7";
                 C<NumericUpDown>(ms, "nMs").Value = 100;
+                // 定时发送在界面线程上读输入框
+                var threads = new System.Collections.Concurrent.ConcurrentBag<int>();
+                ms.Write += (b, o, c) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
                 C<CheckBox>(ms, "cbTimer").Checked = true;
                 Assert.Equal(new byte[] { 7, 7, 7 }, pty.Read(3, 1000));
+                Assert.All(threads, id => Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, id));
 
                 string message = Ui.DismissMessageBox(() => C<TextBox>(ms, "tbIn").Text = "100");
                 Assert.StartsWith("请确保数值不大于0xff", message);

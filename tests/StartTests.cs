@@ -54,10 +54,10 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void TablesReadDecimalAndHexBytesReplaceOnReloadAndStopAtAShortLine()
+        public void TablesReadDecimalAndHexBytesReplaceOnReloadAndSkipOrStopAtAShortLine()
         {
             string path = Path.GetTempFileName();
-            File.WriteAllText(path, "A 3 1F\nB\t200\tff\n");
+            File.WriteAllText(path, "A 3 1F\n\nB\t200\tff\n\n");
             global.LoadTemp1(path);
             global.LoadTemp1(path);
             Assert.Equal(new[] { "A", "B" }, global.listTemp1.Select(d => d.Name));
