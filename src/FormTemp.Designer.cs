@@ -120,9 +120,9 @@ namespace 飞行器上位机
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "FormTemp";
             this.Shown += new System.EventHandler(this.FormTemp_Shown);
-            this.SizeChanged += new System.EventHandler(this.MainForm_SizeChanged);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.MainForm_Paint);
-            this.DoubleClick += new System.EventHandler(this.MainForm_DoubleClick);
+            this.SizeChanged += new System.EventHandler(this.FormTemp_SizeChanged);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.FormTemp_Paint);
+            this.DoubleClick += new System.EventHandler(this.FormTemp_DoubleClick);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormTemp_KeyDown);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FormTemp_KeyUp);
             ((System.ComponentModel.ISupportInitialize)(this.pbMax)).EndInit();

@@ -63,7 +63,7 @@ namespace 飞行器上位机
         /// </summary>
         public string title = "飞行器上位机";
 
-        private void MainForm_Paint(object sender, PaintEventArgs e)
+        private void FormTemp_Paint(object sender, PaintEventArgs e)
         {
             // With the icon shown, the title starts at x=55 to clear the 50-pixel-wide icon at
             // x=1, and uses the larger font.
@@ -77,7 +77,7 @@ namespace 飞行器上位机
                     Brushes.Black, 10, 8);
 
             // Builds a rounded outline from four 90-degree arcs in 5x5 squares at the corners and
-            // clips the window to it with Region; MainForm_SizeChanged repeats the same steps.
+            // clips the window to it with Region; FormTemp_SizeChanged repeats the same steps.
             GraphicsPath p = new GraphicsPath();
             Rectangle r = new Rectangle(0, 0, 5, 5);
 
@@ -133,7 +133,7 @@ namespace 飞行器上位机
             }
         }
 
-        private void MainForm_DoubleClick(object sender, EventArgs e)
+        private void FormTemp_DoubleClick(object sender, EventArgs e)
         {
             pbMax_Click(null, null);
         }
@@ -210,7 +210,7 @@ namespace 飞行器上位机
             }
         }
 
-        public void MainForm_SizeChanged(object sender, EventArgs e)
+        public void FormTemp_SizeChanged(object sender, EventArgs e)
         {
             GraphicsPath p = new GraphicsPath();
             Rectangle r = new Rectangle(0, 0, 5, 5);
@@ -351,7 +351,7 @@ namespace 飞行器上位机
         {
             // Runs the size-change layout once after display, so visibility flags the owner set
             // after construction reach the button positions.
-            MainForm_SizeChanged(null, null);
+            FormTemp_SizeChanged(null, null);
         }
 
         private void FormTemp_KeyDown(object sender, KeyEventArgs e)

@@ -222,7 +222,7 @@ namespace 飞行器上位机
             this.Name = "SerialPanel";
             this.Size = new System.Drawing.Size(191, 286);
             this.Load += new System.EventHandler(this.SerialPanel_Load);
-            this.SizeChanged += new System.EventHandler(this.SerilaPanel_SizeChanged);
+            this.SizeChanged += new System.EventHandler(this.SerialPanel_SizeChanged);
             this.ResumeLayout(false);
             this.PerformLayout();
 

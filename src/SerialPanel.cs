@@ -189,7 +189,7 @@ namespace 飞行器上位机
 
             RefreshLayout();
         }
-        private void SerilaPanel_SizeChanged(object sender, EventArgs e)
+        private void SerialPanel_SizeChanged(object sender, EventArgs e)
         {
             RefreshLayout();
         }
@@ -288,8 +288,8 @@ namespace 飞行器上位机
                 MessageBox.Show(ex.Message + "\r\n" + ex.StackTrace);
             }
         }
-        public delegate void LinkedDelagate();
-        public event LinkedDelagate LinkedEvent;
+        public delegate void LinkedDelegate();
+        public event LinkedDelegate LinkedEvent;
 
         public delegate void RecEvent(byte[] msg, int count);
 
