@@ -64,7 +64,7 @@ namespace 飞行器上位机
             }
         }
         //初始绘制曲线的 格式
-        public DashStyle dashsStyle = DashStyle.Solid;
+        public DashStyle dashStyle = DashStyle.Solid;
         //节点
         public bool LineCap = false;
         public float ratio = 1;

@@ -556,7 +556,7 @@ namespace 飞行器上位机
                         if (co > 1)
                         {
                             Pen p1 = new Pen(Lines[i1].Color, Lines[i1].LineWidth);
-                            p1.DashStyle = Lines[i1].dashsStyle;
+                            p1.DashStyle = Lines[i1].dashStyle;
                             PointF[] pointsF = new PointF[co];
                             for (int j1 = 0; j1 < co; j1++)
                             {

@@ -1,7 +1,7 @@
 /*
  * Loads text configuration into shared static lists: channel names with a number for the legend,
  * and two command tables. Each line is split on a single space or tab. A missing file does not
- * throw: the list is left empty and the path is appended to ErroMsg. ShowError later shows all
+ * throw: the list is left empty and the path is appended to ErrorMsg. ShowError later shows all
  * collected messages in one box and clears them.
  */
 using System;
@@ -49,7 +49,7 @@ namespace 飞行器上位机
         public static List<DataSend> listTemp1 = new List<DataSend>();
         public static List<DataSend> listTemp2 = new List<DataSend>();
 
-        public static string ErroMsg = "";
+        public static string ErrorMsg = "";
 
         /// <summary>
         /// Clears the target list first, so reloading replaces rather than appends. Each line needs
@@ -78,7 +78,7 @@ namespace 飞行器上位机
             }
             else
             {
-                ErroMsg += path + "不存在\r\n";
+                ErrorMsg += path + "不存在\r\n";
             }
         }
 
@@ -108,7 +108,7 @@ namespace 飞行器上位机
             }
             else
             {
-                ErroMsg += path + "不存在\r\n";
+                ErrorMsg += path + "不存在\r\n";
             }
 
         }
@@ -127,10 +127,10 @@ namespace 飞行器上位机
         {
             // A box appears only if the collected text holds something besides whitespace;
             // clearing afterwards keeps messages from being reported twice.
-            if (ErroMsg.Trim().Length > 0)
+            if (ErrorMsg.Trim().Length > 0)
             {
-                MessageBox.Show(ErroMsg);
-                ErroMsg = "";
+                MessageBox.Show(ErrorMsg);
+                ErrorMsg = "";
             }
         }
     }

@@ -15,7 +15,7 @@ namespace 飞行器上位机.Tests
             MainForm form = Ui.OpenMainForm(false);
             try
             {
-                Assert.Equal("", global.ErroMsg);
+                Assert.Equal("", global.ErrorMsg);
                 // 没有窗口管理器时 X 不会真正最大化，所以在显示前检查
                 Assert.Equal(FormWindowState.Maximized, form.WindowState);
                 form.Show();
@@ -49,7 +49,7 @@ namespace 飞行器上位机.Tests
             Assert.Empty(global.listTemp1);
             string message = Ui.DismissMessageBox(global.ShowError);
             Assert.Equal(dir + "/none/临时指令指令表.xls不存在\r\n", message);
-            Assert.Equal("", global.ErroMsg);
+            Assert.Equal("", global.ErrorMsg);
             Assert.Null(Ui.DismissMessageBox(global.ShowError, 300));
         }
 
