@@ -410,7 +410,7 @@ namespace 飞行器上位机
             };
             // All zero, so every PID and offset button sends 0 as its first byte. The second byte,
             // from byte2s, selects the parameter.
-            Byte[] byte1s = new Byte[33];
+            Byte[] byte1s = new Byte[names.Length];
             // Must stay index-aligned with names, 33 entries each. Entry i is the parameter code
             // for names[i].
             Byte[] byte2s = new Byte[] {0x30,0x31,0x32,0x00,0x01,0x02,
@@ -498,7 +498,7 @@ namespace 飞行器上位机
                 object o = BitConverter.GetBytes(value);
                 Array.Copy((Array)o, 0, s, 3, 4);
                 Array.Reverse(s, 3, 4);
-                serialPanel2.Write(s, 0, 7);
+                serialPanel2.Write(s, 0, s.Length);
             };
             tabPage25.Controls.Add(combo);
             tabPage25.Controls.Add(bt);

@@ -473,7 +473,7 @@ namespace 飞行器上位机
             sd[4] = byte4;
             sd[5] = byte5;
             sd[6] = byte6;
-            Write(sd, 0, 7);
+            Write(sd, 0, sd.Length);
 
         }
         public void Clear()
