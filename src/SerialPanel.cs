@@ -59,7 +59,7 @@ namespace 飞行器上位机
         /// Redirects the panel's Click to the connect button, so handlers attached here fire on
         /// that button.
         /// </summary>
-        public event EventHandler Click
+        public new event EventHandler Click
         {
             add { this.buttonEx1.Click += value; }
             remove { this.buttonEx1.Click -= value; }

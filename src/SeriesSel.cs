@@ -18,7 +18,7 @@ namespace 飞行器上位机
     {
         bool visible = true;
         [Description("是否勾选"), Category("新增的属性")]
-        public bool Visible
+        public new bool Visible
         {
             set
             {
