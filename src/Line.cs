@@ -97,7 +97,7 @@ namespace 飞行器上位机
                 data[1] = 1;//mode=1
                 // The selected entry's index from global.listSeries is sent as the channel
                 // address.
-                byte[] address = BitConverter.GetBytes(@global.listSeries[series.SelectedIndex].index);
+                byte[] address = BitConverter.GetBytes(global.listSeries[series.SelectedIndex].index);
                 // Frame layout: 0xF0, mode 1, this series' slot, then the 4-byte address.
                 data[2] = series.Index;
                 // The first four bytes of the address go to bytes 3 to 6 of the frame, then are

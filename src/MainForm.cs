@@ -495,8 +495,7 @@ namespace 飞行器上位机
                 s[1] = global.listTemp1[combo.SelectedIndex].byte1;
                 s[2] = global.listTemp1[combo.SelectedIndex].byte2;
                 float value = (float)data.Value;
-                object o = BitConverter.GetBytes(value);
-                Array.Copy((Array)o, 0, s, 3, 4);
+                Array.Copy(BitConverter.GetBytes(value), 0, s, 3, 4);
                 Array.Reverse(s, 3, 4);
                 serialPanel2.Write(s, 0, s.Length);
             };

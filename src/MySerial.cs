@@ -405,12 +405,11 @@ namespace 飞行器上位机
         {
             try
             {
-                var bytes = new byte[8];
                 strs = tbHex2.Text.Split(new char[] { ' ','\n','\r'}, StringSplitOptions.RemoveEmptyEntries);
                 lBytes.Clear();
                 for (var i = 0; i < strs.Length; i++)
                     lBytes.Add(Convert.ToByte(strs[i], 16));
-                bytes = lBytes.ToArray();
+                var bytes = lBytes.ToArray();
                 switch (cbType2.SelectedIndex)
                 {
                     case 0:

@@ -232,7 +232,7 @@ namespace 飞行器上位机
             ShowGrid = false;
             cm.MenuItems[cm.MenuItems.Count - 1].Click += new EventHandler((sender, e) =>
             {
-                MenuItem sd = cm.MenuItems[cm.MenuItems.IndexOf((MenuItem)sender)];
+                MenuItem sd = (MenuItem)sender;
                 sd.Checked = !sd.Checked;
                 ShowGrid = sd.Checked;
             });
@@ -240,7 +240,7 @@ namespace 飞行器上位机
             cm.MenuItems[cm.MenuItems.Count - 1].Checked = false;
             cm.MenuItems[cm.MenuItems.Count - 1].Click += new EventHandler((sender, e) =>
             {
-                MenuItem sd = cm.MenuItems[cm.MenuItems.IndexOf((MenuItem)sender)];
+                MenuItem sd = (MenuItem)sender;
                 sd.Checked = !sd.Checked;
                 for (int i = 0; i < Lines.Count; i++)
                 {
@@ -261,13 +261,13 @@ namespace 飞行器上位机
             cm.MenuItems.Add("坐标显示");
             cm.MenuItems[cm.MenuItems.Count - 1].Click += new EventHandler((sender, e) =>
             {
-                MenuItem sd = cm.MenuItems[cm.MenuItems.IndexOf((MenuItem)sender)];
+                MenuItem sd = (MenuItem)sender;
                 sd.Checked = !sd.Checked;
             });
             cm.MenuItems.Add("自动调整Y轴");
             cm.MenuItems[cm.MenuItems.Count - 1].Click += new EventHandler((sender, e) =>
             {
-                MenuItem sd = cm.MenuItems[cm.MenuItems.IndexOf((MenuItem)sender)];
+                MenuItem sd = (MenuItem)sender;
                 sd.Checked = !sd.Checked;
                 AutoYMode = sd.Checked;
             });
@@ -489,7 +489,6 @@ namespace 飞行器上位机
                 // The first label is minX rounded to the nearest whole step, which can be just
                 // left of the view; the loop ends at the right edge.
                 float drawX = (float)Math.Round(minX / Xi, 0) * Xi;
-                float lastX = (float)Math.Round(this.maxX / Xi, 0) * Xi;
                 int i = 0;
                 // Minor ticks are a fifth of a major step, in pixels. The int cast can truncate
                 // them to 0 at small scales.
@@ -502,7 +501,7 @@ namespace 飞行器上位机
                     SizeF ss = g.MeasureString(label, this.Font);
                     if (showGrid)
                         g.DrawLine(p, i, 0, i, this.Height);
-                    g.FillRectangle(backBrush, new RectangleF((float)i - ss.Width / 2, this.Height - ss.Height - 7, ss.Width, ss.Height));
+                    g.FillRectangle(backBrush, new RectangleF(i - ss.Width / 2, this.Height - ss.Height - 7, ss.Width, ss.Height));
                     g.DrawString(label, this.Font, gridBrush,
                         i - ss.Width / 2, this.Height - ss.Height - 7);
                     g.DrawLine(gridPen, i, this.Height, i, this.Height - 5);
@@ -516,7 +515,6 @@ namespace 飞行器上位机
                 //Yi为正确的最小y轴刻度，incy * 5Yi为刻度细分区间
                 float Yi = Interval((float)Math.Round(dy, 0));
                 float drawY = (float)Math.Round(minY / Yi, 0) * Yi;
-                float maxY = (float)Math.Round(this.maxY / Yi, 0) * Yi;
                 int j = 0;
                 int scaleY = (int)(Yi * incy / 5);
                 while (j >= 0)
@@ -788,7 +786,7 @@ namespace 飞行器上位机
                         ChangeFlag = 2;
                     lbChange.Text = "Y:";
                     // Pre-filled with the axis value at the clicked pixel.
-                    tbChange.Text = Math.Round(((float)(this.Height - p.Y) / (float)this.Height * (MaxY - MinY) + MinY), 1).ToString();
+                    tbChange.Text = Math.Round((float)(this.Height - p.Y) / this.Height * (MaxY - MinY) + MinY, 1).ToString();
                     lbChange.Location = new Point(5, p.Y + 3);
                     tbChange.Location = new Point(25, p.Y);
                 }
@@ -799,7 +797,7 @@ namespace 飞行器上位机
                     else
                         ChangeFlag = 4;
                     lbChange.Text = "X:";
-                    tbChange.Text = Math.Round(((float)p.X / (float)this.Width * (MaxX - MinX) + MinX), 1).ToString();
+                    tbChange.Text = Math.Round((float)p.X / this.Width * (MaxX - MinX) + MinX, 1).ToString();
                     lbChange.Location = new Point(p.X, Height - 30 + 3);
                     tbChange.Location = new Point(p.X + 20, Height - 30);
                 }
