@@ -78,7 +78,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J13_ConnectingTheArmWithoutMatlabReportsItAndKeepsThePanelClosed()
+        public void ConnectingTheArmWithoutMatlabReportsItAndKeepsThePanelClosed()
         {
             using (Pty pty = new Pty())
             {
@@ -101,7 +101,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J14_PointControlRunsTheScriptShowsTheResultAndSendsSixServoFrames()
+        public void PointControlRunsTheScriptShowsTheResultAndSendsSixServoFrames()
         {
             FakeMatlab matlab = WithOutputs();
             WithArmLink(matlab, (form, pty) =>
@@ -117,7 +117,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J15_PathControlStepsThePlannedPathUntilStopped()
+        public void PathControlStepsThePlannedPathUntilStopped()
         {
             FakeMatlab matlab = WithOutputs();
             matlab.Vars["OK"] = 1;
@@ -137,7 +137,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J16_PickAndPlaceReplaysTheFourLegsAndReportsCompletion()
+        public void PickAndPlaceReplaysTheFourLegsAndReportsCompletion()
         {
             FakeMatlab matlab = WithOutputs();
             matlab.Vars["AllOK"] = 1;
@@ -162,7 +162,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J17_OneSetSendsAllTo540ThenTheRestPose()
+        public void OneSetSendsAllTo540ThenTheRestPose()
         {
             WithArmLink(new FakeMatlab(), (form, pty) =>
             {
@@ -174,7 +174,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J9_SingleControlSendsTheChosenArmCommand()
+        public void SingleControlSendsTheChosenArmCommand()
         {
             WithArmLink(new FakeMatlab(), (form, pty) =>
             {

@@ -22,7 +22,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J19_SmartTagsForwardToTheControlsAndTheEditorReturnsTheChosenVisibility()
+        public void SmartTagsForwardToTheControlsAndTheEditorReturnsTheChosenVisibility()
         {
             SerialPanel panel = new SerialPanel();
             SPActionList sp = new SPActionList(panel);

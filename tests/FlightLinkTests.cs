@@ -13,7 +13,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J2_PortOpensCountsBytesAndCloses()
+        public void PortOpensCountsBytesAndCloses()
         {
             using (Pty pty = new Pty())
             using (Form host = new Form())
@@ -87,7 +87,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J3_FramesOnTheFlightLinkReachThePlotAndLegend()
+        public void FramesOnTheFlightLinkReachThePlotAndLegend()
         {
             using (Pty pty = new Pty())
             {
@@ -133,7 +133,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J5_ChannelChoiceSendsItsAddressAndTheSwatchAndMenuChangeTheLine()
+        public void ChannelChoiceSendsItsAddressAndTheSwatchAndMenuChangeTheLine()
         {
             WithFlightLink((form, pty) =>
             {
@@ -155,7 +155,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J7_PidAndHeightRowsSendTheirCodeAndValue()
+        public void PidAndHeightRowsSendTheirCodeAndValue()
         {
             WithFlightLink((form, pty) =>
             {
@@ -174,7 +174,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J8_TemporaryRowsSendTheChosenCommandAndNewRowsCanBeAdded()
+        public void TemporaryRowsSendTheChosenCommandAndNewRowsCanBeAdded()
         {
             WithFlightLink((form, pty) =>
             {
@@ -197,7 +197,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J12_KeysASendTheirFixedFrames()
+        public void KeysASendTheirFixedFrames()
         {
             WithFlightLink((form, pty) =>
             {
@@ -210,7 +210,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J10_ReloadingTheSeriesTableWhileConnectedRefillsTheLegend()
+        public void ReloadingTheSeriesTableWhileConnectedRefillsTheLegend()
         {
             string path = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(path, string.Join("\n", Enumerable.Range(0, 9).Select(i => "New" + i + " " + (20 + i))));

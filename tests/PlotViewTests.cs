@@ -27,7 +27,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J4_WheelZoomsDragPansAndAnAxisStripTakesATypedLimit()
+        public void WheelZoomsDragPansAndAnAxisStripTakesATypedLimit()
         {
             WithPlot((graph, wf) =>
             {
@@ -56,7 +56,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J4_MenuClearsAndTogglesGridNodesCoordinatesAutoYAndCursors()
+        public void MenuClearsAndTogglesGridNodesCoordinatesAutoYAndCursors()
         {
             WithPlot((graph, wf) =>
             {

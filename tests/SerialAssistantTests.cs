@@ -43,7 +43,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J11_ReceivedBytesShowAsHexOrTextAndTheBoxesSendTextOrHex()
+        public void ReceivedBytesShowAsHexOrTextAndTheBoxesSendTextOrHex()
         {
             WithAssistant((ms, pty) =>
             {
@@ -82,7 +82,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J11_BadHexIsRefusedAndStopsTimedSending()
+        public void BadHexIsRefusedAndStopsTimedSending()
         {
             WithAssistant((ms, pty) =>
             {
@@ -105,7 +105,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J11_SplitConvertersAndSelectionTooltip()
+        public void SplitConvertersAndSelectionTooltip()
         {
             WithAssistant((ms, pty) =>
             {

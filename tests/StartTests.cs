@@ -10,7 +10,7 @@ namespace 飞行器上位机.Tests
     public class StartTests
     {
         [Fact]
-        public void J1_StartLoadsTheTablesAndOpensTheMaximisedMainWindow()
+        public void StartLoadsTheTablesAndOpensTheMaximisedMainWindow()
         {
             MainForm form = Ui.OpenMainForm(false);
             try
@@ -40,7 +40,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J1_AMissingTableIsNamedInOneMessageBox()
+        public void AMissingTableIsNamedInOneMessageBox()
         {
             string dir = Environment.CurrentDirectory;
             global.LoadSeries(dir + "/参数曲线序号表.xls");
@@ -70,7 +70,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J6_ChosenChannelsAreKeptAcrossARestart()
+        public void ChosenChannelsAreKeptAcrossARestart()
         {
             MainForm form = Ui.OpenMainForm();
             Ui.Get<WaveGraph>(form, "waveGraph1").Lines[8].series.SelectedIndex = 11;
@@ -90,7 +90,7 @@ namespace 飞行器上位机.Tests
         }
 
         [Fact]
-        public void J18_MoreButtonShowsTheFormMenuAndAnEntryRunsItsAction()
+        public void MoreButtonShowsTheFormMenuAndAnEntryRunsItsAction()
         {
             MainForm form = Ui.OpenMainForm();
             try
