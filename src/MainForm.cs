@@ -564,7 +564,7 @@ namespace 飞行器上位机
             cm.MenuItems[1].MenuItems[0].Click += (d, e) =>
               {
                   MySerial ms = new MySerial();
-                  serialPanel1.OnRec += ms.serialPanel1_OnRec;
+                  serialPanel1.OnRec += ms.OnRec;
                   ms.Write += serialPanel1.Write;
                   ms.WriteLine += serialPanel1.Write;
                   ms.Show();
@@ -572,20 +572,20 @@ namespace 飞行器上位机
                   // window.
                   ms.FormClosing += (f, i) =>
                     {
-                        serialPanel1.OnRec -= ms.serialPanel1_OnRec;
+                        serialPanel1.OnRec -= ms.OnRec;
                     };
               };
 
             cm.MenuItems[1].MenuItems[1].Click += (d, e) =>
               {
                   MySerial ms = new MySerial();
-                  serialPanel2.OnRec += ms.serialPanel1_OnRec;
+                  serialPanel2.OnRec += ms.OnRec;
                   ms.Write += serialPanel2.Write;
                   ms.WriteLine += serialPanel2.Write;
                   ms.Show();
                   ms.FormClosing += (f, i) =>
                   {
-                      serialPanel2.OnRec -= ms.serialPanel1_OnRec;
+                      serialPanel2.OnRec -= ms.OnRec;
                   };
               };
             this.ContextMenu = cm;

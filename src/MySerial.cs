@@ -127,7 +127,7 @@ namespace 飞行器上位机
         /// Called with the received bytes and the count of valid ones; only the first count bytes
         /// of msg are shown. It uses Invoke, so it can be raised from a non-UI thread.
         /// </summary>
-        public void serialPanel1_OnRec(byte[] msg, int count)
+        public void OnRec(byte[] msg, int count)
         {
             if (cbShow.Checked)
             {
