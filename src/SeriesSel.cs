@@ -148,15 +148,15 @@ namespace 飞行器上位机
                 InitializeComponent();
                 comboBoxEx1.ContentLayout = ComboBoxEx.EnumLayout.Reverse;
                 ContextMenuStrip cms = new ContextMenuStrip();
-                ToolStripMenuItem thinner = new ToolStripMenuItem("线宽");
+                ToolStripMenuItem widthMenu = new ToolStripMenuItem("线宽");
                 // Marks only the item for the current width. For example, width 3 checks item index 2.
-                thinner.DropDownOpening += (d, e) => { for (int j = 0; j < thinner.DropDownItems.Count; j++) ((ToolStripMenuItem)thinner.DropDownItems[j]).Checked = j == lineWidth - 1; };
-                cms.Items.Add(thinner);
+                widthMenu.DropDownOpening += (d, e) => { for (int j = 0; j < widthMenu.DropDownItems.Count; j++) ((ToolStripMenuItem)widthMenu.DropDownItems[j]).Checked = j == lineWidth - 1; };
+                cms.Items.Add(widthMenu);
                 int maxWidth = 5;
                 for (int i = 0; i < maxWidth; i++)
                 {
-                    thinner.DropDownItems.Add(new ToolStripMenuItem((i + 1).ToString()));
-                    thinner.DropDownItems[i].Click += (sender, e) =>
+                    widthMenu.DropDownItems.Add(new ToolStripMenuItem((i + 1).ToString()));
+                    widthMenu.DropDownItems[i].Click += (sender, e) =>
                     {
                         // Clears every mark first so the previous width does not stay checked
                         // beside the new one.
@@ -181,17 +181,17 @@ namespace 飞行器上位机
                     ((ToolStripMenuItem)sender).Checked = !visible;
                     Visible = ((ToolStripMenuItem)sender).Checked;
                 };
-                ToolStripMenuItem rMaxMin = new ToolStripMenuItem("放大倍数");
-                cms.Items.Add(rMaxMin);
-                ToolStripTextBox Max = new ToolStripTextBox();
-                rMaxMin.DropDownItems.Add(Max);
+                ToolStripMenuItem ratioMenu = new ToolStripMenuItem("放大倍数");
+                cms.Items.Add(ratioMenu);
+                ToolStripTextBox ratioBox = new ToolStripTextBox();
+                ratioMenu.DropDownItems.Add(ratioBox);
                 // Fills the box with the current ratio and selects it all, so typing replaces it.
-                rMaxMin.DropDownOpening += (sender, e) => {
-                    Max.Text = Ratio.ToString();
-                    Max.Focus();
-                    Max.SelectAll();
+                ratioMenu.DropDownOpening += (sender, e) => {
+                    ratioBox.Text = Ratio.ToString();
+                    ratioBox.Focus();
+                    ratioBox.SelectAll();
                 };
-                Max.KeyDown += (sender, e) => {
+                ratioBox.KeyDown += (sender, e) => {
                     // Only Enter commits. float.Parse uses the current culture, so "2.5" gives 2.5
                     // where the period is the decimal mark. Bad text shows the exception message
                     // and leaves the ratio unchanged.
@@ -199,7 +199,7 @@ namespace 飞行器上位机
                     {
                         try
                         {
-                            Ratio = float.Parse(Max.Text);
+                            Ratio = float.Parse(ratioBox.Text);
                         }
                         catch (Exception ex)
                         {
